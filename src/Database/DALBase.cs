@@ -176,6 +176,14 @@ namespace DalviLin.Database
         /// <param name="Value">Value of the paramater</param>
         public void AddParameter(string Name,SqlDbType Type,int Size, object Value)
         {   
+            try
+            {
+                ssCommand.Parameters.Add(Name, Type, Size).Value = Value;
+            }
+            catch (SqlCeException oException)
+            {
+                throw new Exception(oException.Message, oException.InnerException);
+            }
         }
         /// <summary>
         /// Add paramater to the command
