@@ -28,6 +28,11 @@ namespace DalviLin.PortalServicePDA {
             // Default endpoint, set in the constructor; callers can assign Url before a call to
             // reach a different server, since every Invoke posts to the current Url.
             this.Url = "http://portal.example/public/webservices/pdaservice.asmx";
+            // The appSettings key "ServicePDA", when present, names the endpoint instead.
+            string urlSetting = System.Configuration.ConfigurationManager.AppSettings["ServicePDA"];
+            if ((urlSetting != null)) {
+                this.Url = urlSetting;
+            }
         }
         
         /// <remarks/>
