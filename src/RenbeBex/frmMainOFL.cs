@@ -143,6 +143,11 @@ namespace DalviLin.RenbeBex
             InitializeComponent();
 
         }
+
+        static void Main()
+        {
+            Application.Run(new frmMainOFL());
+        }
         private void ShowPanel(Panel panel)
         {
             HidePanels();
