@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -17,6 +18,8 @@ namespace RenbeBex.Tests
     public sealed class Device : IDisposable
     {
         public static readonly string Repo = FindRepo();
+        /// <summary>The portal stand-in's port, from the same setting that points ServicePDA at it.</summary>
+        public static readonly int Port = new Uri(ConfigurationManager.AppSettings["ServicePDA"]).Port;
         public readonly string Root = Path.Combine(Path.GetTempPath(), "device-" + Guid.NewGuid().ToString("N"));
         public readonly string Data;
         public readonly string Received;
@@ -36,7 +39,7 @@ namespace RenbeBex.Tests
             File.Copy(Path.Combine(Repo, "stubs/PortalService/beneficiaries.tsv"), Data);
             if (portal)
             {
-                this.portal = new PortalServer(Data, 8732, Received);
+                this.portal = new PortalServer(Data, Port, Received);
             }
         }
 

@@ -14,7 +14,9 @@ namespace RenbeBex.Tests
             {
                 Assert.Equal(name == panel, Device.Field<Panel>(form, name).Visible);
             }
-            Assert.Equal(withBeneficiaryBar, Device.Field<Panel>(form, "pnlBInfo").Visible);
+            Panel bar = Device.Field<Panel>(form, "pnlBInfo");
+            Assert.Equal(withBeneficiaryBar, bar.Visible);
+            Assert.True(!withBeneficiaryBar || bar.Bottom < Device.Field<Panel>(form, panel).Top);
         }
 
         [Theory]
