@@ -287,7 +287,8 @@ namespace DalviLin.RenbeBex
                                "values(@beneficiary_id,@Photo_file_name)";
                 obj.InitializeCommand();
                 obj.AddParameter("@beneficiary_id", SqlDbType.VarChar, txtBID.Text);
-                obj.AddParameter("@Photo_file_name", SqlDbType.VarBinary, "IPhoto"+ "_" + txtBID.Text + "_" + Id + " .jpg");
+                obj.AddParameter("@Photo_file_name", SqlDbType.VarChar, "IPhoto"+ "_" + txtBID.Text + "_" + Id + " .jpg");
+                obj.ExecuteStoredProcedure();
                 obj.CloseConnection();
             }
             finally
@@ -479,6 +480,7 @@ namespace DalviLin.RenbeBex
                     obj.AddParameter("@district_name", SqlDbType.VarChar, dtbl.Rows[intCount]["district_name"].ToString());
                     obj.AddParameter("@block_name", SqlDbType.VarChar, dtbl.Rows[intCount]["block_name"].ToString());
                     obj.AddParameter("@panchayat_name", SqlDbType.VarChar, dtbl.Rows[intCount]["panchayat_name"].ToString());
+                    obj.ExecuteStoredProcedure();
 	                obj.CloseConnection();
                 }
                 finally
