@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
@@ -106,6 +107,16 @@ namespace RenbeBex.Tests
                 System.Threading.Thread.Sleep(10);
             }
             Assert.True(condition());
+        }
+
+        /// <summary>Starts the GPS stand-in on these fixes and waits for the last one.</summary>
+        public static void StartGps(Form form, string root, params string[] fixes)
+        {
+            File.WriteAllLines(Path.Combine(root, "fixes.txt"), fixes);
+            Environment.SetEnvironmentVariable("GPS_FIXES", Path.Combine(root, "fixes.txt"));
+            Click(form, "btnStart_Click");
+            string latitude = double.Parse(fixes.Last().Split(',')[0], System.Globalization.CultureInfo.InvariantCulture).ToString();
+            Until(() => Text(form, "lblLatitude") == latitude && Text(form, "lblInfo").Contains("Time"));
         }
 
         public static Form Open(Type form)

@@ -13,15 +13,6 @@ namespace RenbeBex.Tests
     {
         public static readonly string Picture = Path.Combine(Device.Repo, "stubs/sample/photo.jpg");
 
-        public static void StartGps(Form form, string root, params string[] fixes)
-        {
-            File.WriteAllLines(Path.Combine(root, "fixes.txt"), fixes);
-            Environment.SetEnvironmentVariable("GPS_FIXES", Path.Combine(root, "fixes.txt"));
-            Device.Click(form, "btnStart_Click");
-            string latitude = double.Parse(fixes.Last().Split(',')[0], System.Globalization.CultureInfo.InvariantCulture).ToString();
-            Device.Until(() => Device.Text(form, "lblLatitude") == latitude && Device.Text(form, "lblInfo").Contains("Time"));
-        }
-
         [Theory]
         [InlineData(typeof(frmMain))]
         [InlineData(typeof(frmMainOFL))]
@@ -30,7 +21,7 @@ namespace RenbeBex.Tests
             using (Device device = new Device(false))
             using (Form form = Device.Open(type))
             {
-                StartGps(form, device.Root, "23.25,77.41,4,2026-12-18T09:30:00Z", "23.5,77.75,7,2026-12-18T09:30:01Z");
+                Device.StartGps(form, device.Root, "23.25,77.41,4,2026-12-18T09:30:00Z", "23.5,77.75,7,2026-12-18T09:30:01Z");
                 Assert.Equal(new[] { "23.5", "23.5", "77.75", "77.75", "7", "STOP" },
                     new[] { "lblLatitude", "lblLat", "lblLongitude", "lblLong", "lblSatCount", "btnStart" }.Select(n => Device.Text(form, n)));
                 Assert.Contains("Satellite Count: [7][7][7]", Device.Text(form, "lblInfo"));

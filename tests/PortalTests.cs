@@ -37,7 +37,7 @@ namespace RenbeBex.Tests
             {
                 if (fix)
                 {
-                    DeviceTests.StartGps(form, device.Root, "23.5,77.75,6,2026-12-18T09:30:00Z");
+                    Device.StartGps(form, device.Root, "23.5,77.75,6,2026-12-18T09:30:00Z");
                 }
                 Device.Field<TextBox>(form, "txtBID").Text = "1001";
                 Device.Click(form, "btnSave_Click");
