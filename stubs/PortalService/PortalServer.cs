@@ -79,7 +79,8 @@ namespace PortalService
         private void Handle(HttpListenerContext context)
         {
             string operation = "Unknown";
-            Action<XmlWriter> result;
+            string fault = null;
+            Action<XmlWriter> result = null;
             try
             {
                 XmlDocument request = new XmlDocument();
@@ -94,19 +95,18 @@ namespace PortalService
             catch (Exception e)
             {
                 context.Response.StatusCode = 500;
-                result = null;
-                operation = e.Message;
+                fault = e.Message;
             }
             using (XmlWriter writer = XmlWriter.Create(context.Response.OutputStream, new XmlWriterSettings { Encoding = new UTF8Encoding(false) }))
             {
                 context.Response.ContentType = "text/xml; charset=utf-8";
                 writer.WriteStartElement("soap", "Envelope", Soap);
                 writer.WriteStartElement("soap", "Body", Soap);
-                if (result == null)
+                if (fault != null)
                 {
                     writer.WriteStartElement("soap", "Fault", Soap);
                     writer.WriteElementString("faultcode", "soap:Server");
-                    writer.WriteElementString("faultstring", operation);
+                    writer.WriteElementString("faultstring", fault);
                 }
                 else
                 {
@@ -126,9 +126,10 @@ namespace PortalService
                 case "BasicInformationByBID":
                     DataTable one = beneficiaries.Clone();
                     one.TableName = "BasicInformation";
-                    if (Find(arg("BeneficiaryID")) != null)
+                    DataRow found = Find(arg("BeneficiaryID"));
+                    if (found != null)
                     {
-                        one.ImportRow(Find(arg("BeneficiaryID")));
+                        one.ImportRow(found);
                     }
                     return Table(one);
                 case "PullBenificiariesNotSynced":
