@@ -110,10 +110,11 @@ namespace RenbeBex.Tests
         [InlineData("Insert into T values(1)", CommandType.Text)]
         [InlineData("UPDATE T set a = 1", CommandType.Text)]
         [InlineData("delete from T", CommandType.Text)]
-        [InlineData(" SELECT * from T", CommandType.StoredProcedure)]
-        [InlineData("SELECT\n* from T", CommandType.StoredProcedure)]
+        [InlineData(" SELECT * from T", CommandType.Text)]
+        [InlineData("SELECT\n* from T", CommandType.Text)]
+        [InlineData("create table T(a int)", CommandType.Text)]
         [InlineData("usp_sync", CommandType.StoredProcedure)]
-        public void ChoosesCommandTypeByFirstWord(string sql, CommandType expected)
+        public void TakesOnlyABareNameForAStoredProcedure(string sql, CommandType expected)
         {
             using (DALBase dal = new DALBase(Storage))
             {

@@ -3,7 +3,7 @@
  * all held in public fields that the helper methods share and that subclasses or callers fill in.
  * A caller sets ssSQL, lets InitializeCommand build a command from it, adds parameters, then runs
  * one of the execute or fill methods. Most of those methods dispose the command afterwards, so the
- * next ssSQL takes effect. The command type is chosen from the first word of ssSQL. Storage-engine
+ * next ssSQL takes effect. A bare name in ssSQL is sent as a stored procedure. Storage-engine
  * and invalid-operation errors are rethrown as a plain Exception carrying the original message,
  * and Dispose releases whatever is still held.
  */
@@ -147,15 +147,10 @@ namespace DalviLin.Database
                 try
                 {
                     ssCommand = new SqlCeCommand(ssSQL, ssConnection);
-                    // The test is on upper-cased text including the trailing space: "select * from
-                    // T" becomes "SELECT * FROM T" and stays a text command, while text with
-                    // leading whitespace, a line break right after the keyword, or any other first
-                    // word is sent as a stored procedure.
-                    if (!ssSQL.ToUpper().StartsWith("SELECT ") &&
-                        !ssSQL.ToUpper().StartsWith("INSERT ") &&
-                        !ssSQL.ToUpper().StartsWith("UPDATE ") &&
-                        !ssSQL.ToUpper().StartsWith("DELETE ")
-                        )
+                    // Only a bare name, with no whitespace once trimmed, is sent as a stored
+                    // procedure; any statement stays a text command, whatever its first word and
+                    // wherever its line breaks fall.
+                    if (ssSQL.Trim().IndexOfAny(new char[] { ' ', '\t', '\r', '\n' }) < 0)
                     {
                         ssCommand.CommandType = CommandType.StoredProcedure;
                     }
@@ -498,8 +493,8 @@ namespace DalviLin.Database
             }
             finally
             {
-                // Closes the connection and drops the command, but ssDataReader stays assigned
-                // until Dispose closes it.
+                // Closes the reader, then the connection, and drops the command.
+                if (ssDataReader != null) { ssDataReader.Close(); ssDataReader = null; }
                 this.CloseConnection();
             }
             return CurrentId;
