@@ -60,6 +60,45 @@ namespace RenbeBex.Tests
             }
         }
 
+        [Theory]
+        [InlineData(typeof(frmMain), "btnBPhoto_Click", "btnTakeBPhoto_Click", "btnUploadBPhoto", "btnTakeBPhoto")]
+        [InlineData(typeof(frmMain), "btnPR_Click", "btnTakeIPhoto_Click", "btnUploadIPhoto", "btnTakeIPhoto")]
+        [InlineData(typeof(frmMainOFL), "btnBPhoto_Click", "btnTakeBPhoto_Click", "btnUploadBPhoto", "btnTakeBPhoto")]
+        public void UploadOfALostPhotoSendsNothing(Type type, string panel, string take, string upload, string again)
+        {
+            using (Device device = new Device())
+            using (Form form = Device.Open(type))
+            {
+                Environment.SetEnvironmentVariable("CAMERA_PICTURE", Picture);
+                Device.Click(form, panel);
+                Device.Field<TextBox>(form, "txtBID").Text = "1001";
+                Device.Click(form, take);
+                Directory.GetFiles(device.Root, "*.jpg", SearchOption.AllDirectories).ToList().ForEach(File.Delete);
+
+                Device.Click(form, upload + "_Click");
+                Assert.Empty(Directory.GetFiles(device.Received));
+                Assert.StartsWith("Exception caught in process", Device.Text(form, "lblInfo"));
+                Assert.True(Device.Field<Button>(form, again).Visible);
+            }
+        }
+
+        [Fact]
+        public void BeneficiaryUploadSendsTheBeneficiaryPhotoAfterAProgressPhoto()
+        {
+            using (Device device = new Device())
+            using (Form form = Device.Open(typeof(frmMain)))
+            {
+                Device.Field<TextBox>(form, "txtBID").Text = "1001";
+                Environment.SetEnvironmentVariable("CAMERA_PICTURE", Picture);
+                Device.Click(form, "btnTakeBPhoto_Click");
+                Environment.SetEnvironmentVariable("CAMERA_PICTURE", Path.Combine(Device.Repo, "src/RenbeBex/placeholder.png"));
+                Device.Click(form, "btnTakeIPhoto_Click");
+
+                Device.Click(form, "btnUploadBPhoto_Click");
+                Assert.Equal(File.ReadAllBytes(Picture), File.ReadAllBytes(Directory.GetFiles(device.Received, "*.jpg").Single()));
+            }
+        }
+
         [Fact]
         public void TakePhotoWithoutAPictureChangesNothing()
         {

@@ -15,6 +15,7 @@ namespace RenbeBex.Tests
         [InlineData(typeof(frmMain), "1001", "Asha Verma")]
         [InlineData(typeof(frmMain), "9999", "Oops! Beneficiary not found!")]
         [InlineData(typeof(frmMainOFL), "2001", "Ravi Singh")]
+        [InlineData(typeof(frmMainOFL), "9999", "Oops! Beneficiary not found!")]
         public void GoShowsTheBeneficiarysName(Type type, string id, string shown)
         {
             using (Device device = new Device())
@@ -62,6 +63,42 @@ namespace RenbeBex.Tests
                 Assert.Equal(first == "1001" ? "Asha Verma|Ram Verma|Ward 4, Main Road|Northvale|Eastfield|Millbrook" : "Ravi Singh|Mohan Singh|Plot 12, Station Road|Northvale|Westvale|Greenfield",
                     device.Sql(database, "select beneficiary_name||'|'||father_name||'|'||address||'|'||district_name||'|'||block_name||'|'||panchayat_name from pdb_beneficiaries where beneficiary_id = " + first));
                 Assert.Equal(syncedAfter, string.Join(",", File.ReadAllLines(device.Data).Skip(1).Select(l => l.Split('\t')).Where(f => f[9] == "1").Select(f => f[0]).Where(syncedAfter.Contains)));
+            }
+        }
+
+        [Theory]
+        [InlineData(typeof(frmMain))]
+        [InlineData(typeof(frmMainOFL))]
+        public void AnIdThatIsNoNumberIsNotFound(Type type)
+        {
+            using (Device device = new Device())
+            using (Form form = Device.Open(type))
+            {
+                Device.Click(form, "btnGo_Click");
+                Assert.Equal("Oops! Beneficiary not found!", Device.Text(form, "lblBName"));
+                foreach (string handler in new[] { "btnSave_Click", "btnUploadBPhoto_Click", "btnUploadIPhoto_Click" })
+                {
+                    Device.Click(form, handler);
+                    Assert.Equal("Oops! Beneficiary not found!", Device.Text(form, "lblInfo"));
+                }
+                Assert.Empty(Directory.GetFiles(device.Received));
+            }
+        }
+
+        [Theory]
+        [InlineData(typeof(frmMain))]
+        [InlineData(typeof(frmMainOFL))]
+        public void SyncWithNothingToPullSaysSo(Type type)
+        {
+            using (Device device = new Device(false))
+            {
+                File.WriteAllLines(device.Data, File.ReadLines(device.Data).Take(1).ToArray());
+                using (new PortalService.PortalServer(device.Data, Device.Port, device.Received))
+                using (Form form = Device.Open(type))
+                {
+                    Device.Click(form, "btnBMSync_Click");
+                    Assert.Equal("There is nothing to synchronise.", Device.Text(form, "lblInfo"));
+                }
             }
         }
 

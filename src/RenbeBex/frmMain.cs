@@ -67,6 +67,7 @@ namespace DalviLin.RenbeBex
         private PictureBox pictureBox1;
         string satelliteTime = string.Empty;
         string __fileName = string.Empty;
+        string __inspectionFileName = string.Empty;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -183,6 +184,10 @@ namespace DalviLin.RenbeBex
                 {
                     lblInfo.Text = "The picture has been successfully captured to: " + BPhoto.FileName;
                     __fileName = BPhoto.FileName;                    
+                    if (pbBeneficiary.Image != null)
+                    {
+                        pbBeneficiary.Image.Dispose();
+                    }
                     pbBeneficiary.Image = new System.Drawing.Bitmap(__fileName);
 
                     btnUploadBPhoto.Visible = true;
@@ -205,8 +210,12 @@ namespace DalviLin.RenbeBex
                 IPhoto.StillQuality = CameraCaptureStillQuality.Low;
                 if (DialogResult.OK == IPhoto.ShowDialog())
                 {
-                    __fileName = IPhoto.FileName;
-                    pbInspection.Image = new System.Drawing.Bitmap(__fileName);
+                    __inspectionFileName = IPhoto.FileName;
+                    if (pbInspection.Image != null)
+                    {
+                        pbInspection.Image.Dispose();
+                    }
+                    pbInspection.Image = new System.Drawing.Bitmap(__inspectionFileName);
 
                     btnUploadIPhoto.Visible = true;
                     btnTakeIPhoto.Visible = false;
@@ -218,6 +227,13 @@ namespace DalviLin.RenbeBex
 
         private void UploadBPhoto()
         {
+            long beneficiaryId;
+            if (!Int64.TryParse(txtBID.Text, out beneficiaryId))
+            {
+                lblInfo.Text = "Oops! Beneficiary not found!";
+                return;
+            }
+
             btnUploadBPhoto.Visible = false;
             lblInfo.Text = "Uploading...";            
 
@@ -227,8 +243,14 @@ namespace DalviLin.RenbeBex
             string result = string.Empty;
 
             byte[] b = FileToByteArray(__fileName);
+            if (b == null)
+            {
+                PortalService.Dispose();
+                btnTakeBPhoto.Visible = true;
+                return;
+            }
 
-            strBuilder.Append(Convert.ToInt64(txtBID.Text));
+            strBuilder.Append(beneficiaryId);
             strBuilder.Append("|");
             strBuilder.Append("jpg");
 
@@ -242,6 +264,13 @@ namespace DalviLin.RenbeBex
 
         private void UploadIPhoto()
         {
+            long beneficiaryId;
+            if (!Int64.TryParse(txtBID.Text, out beneficiaryId))
+            {
+                lblInfo.Text = "Oops! Beneficiary not found!";
+                return;
+            }
+
             btnUploadIPhoto.Visible = false;
             lblInfo.Text = "Uploading...";
 
@@ -250,9 +279,15 @@ namespace DalviLin.RenbeBex
             System.Text.StringBuilder strBuilder = new System.Text.StringBuilder();
             string result=string.Empty;          
 
-            byte[] b = FileToByteArray(__fileName);
+            byte[] b = FileToByteArray(__inspectionFileName);
+            if (b == null)
+            {
+                PortalService.Dispose();
+                btnTakeIPhoto.Visible = true;
+                return;
+            }
 
-            strBuilder.Append(Convert.ToInt64(txtBID.Text));
+            strBuilder.Append(beneficiaryId);
             strBuilder.Append("|");
             strBuilder.Append(cbStages.SelectedIndex + 1);
             strBuilder.Append("|");
@@ -460,7 +495,11 @@ namespace DalviLin.RenbeBex
 
             DataTable dtBeneficiaryModified = new DataTable();
             ServicePDA PortalService = new ServicePDA();
-            dtBeneficiaryModified = PortalService.BasicInformationByBID(Convert.ToInt64(txtBID.Text));
+            long beneficiaryId;
+            if (Int64.TryParse(txtBID.Text, out beneficiaryId))
+            {
+                dtBeneficiaryModified = PortalService.BasicInformationByBID(beneficiaryId);
+            }
 
             if (dtBeneficiaryModified != null && dtBeneficiaryModified.Rows.Count != 0)
             {
@@ -474,11 +513,19 @@ namespace DalviLin.RenbeBex
             else
             {
                 lblBName.Text = "Oops! Beneficiary not found!";
+                PortalService.Dispose();
             }
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
+            long beneficiaryId;
+            if (!Int64.TryParse(txtBID.Text, out beneficiaryId))
+            {
+                lblInfo.Text = "Oops! Beneficiary not found!";
+                return;
+            }
+
             lblInfo.Text = "Uploading...";
 
             ServicePDA PortalService = new ServicePDA();
@@ -486,7 +533,7 @@ namespace DalviLin.RenbeBex
             System.Text.StringBuilder strBuilder = new System.Text.StringBuilder();
             string result=string.Empty;
 
-            strBuilder.Append(Convert.ToInt64(txtBID.Text));
+            strBuilder.Append(beneficiaryId);
             strBuilder.Append("|");
             if (lblLatitude.Text.Equals(string.Empty))
             {
@@ -581,6 +628,14 @@ namespace DalviLin.RenbeBex
                 resultBenficaryIds = resultBenficaryIds + ";" + BenficaryId;
             }            
 
+            if (resultBenficaryIds.Length == 0)
+            {
+                lblInfo.Text = "There is nothing to synchronise.";
+                dtBenificaryIdsNotSynced.Dispose();
+                PortalService.Dispose();
+                return;
+            }
+
             string ids = resultBenficaryIds.Remove(0,1);
             resultUpdate = PortalService.PullBenificiariesUpdateSynced(ids);
 
@@ -611,6 +666,10 @@ namespace DalviLin.RenbeBex
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && gps.Opened)
+            {
+                gps.Close();
             }
             base.Dispose(disposing);
         }

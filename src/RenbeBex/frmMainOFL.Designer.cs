@@ -10,6 +10,9 @@ namespace DalviLin.RenbeBex {
 			if (disposing && (components != null)) {
 				components.Dispose();
 			}
+			if (disposing && gps.Opened) {
+				gps.Close();
+			}
 			base.Dispose(disposing);
 		}
 

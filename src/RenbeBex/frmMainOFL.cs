@@ -261,6 +261,10 @@ namespace DalviLin.RenbeBex
                 {
                     lblInfo.Text = "The picture has been successfully captured to: " + cameraCaptureDialog1.FileName;
                     __fileName = cameraCaptureDialog1.FileName;
+                    if (pbBeneficiary.Image != null)
+                    {
+                        pbBeneficiary.Image.Dispose();
+                    }
                     pbBeneficiary.Image = new Bitmap(__fileName);
                     btnUploadBPhoto.Visible = true;
                     btnTakeBPhoto.Visible = false;
@@ -303,6 +307,13 @@ namespace DalviLin.RenbeBex
         }
         private void UploadBPhoto()
         {
+            long beneficiaryId;
+            if (!Int64.TryParse(txtBID.Text, out beneficiaryId))
+            {
+                lblInfo.Text = "Oops! Beneficiary not found!";
+                return;
+            }
+
             btnUploadBPhoto.Visible = false;
             lblInfo.Text = "Uploading...";
             ServicePDA svc = new ServicePDA();
@@ -310,8 +321,14 @@ namespace DalviLin.RenbeBex
             string retMsg = string.Empty;
 
             byte[] resources = FileToByteArray(__fileName);
+            if (resources == null)
+            {
+                svc.Dispose();
+                btnTakeBPhoto.Visible = true;
+                return;
+            }
 
-            param.Append(Convert.ToInt64(txtBID.Text));
+            param.Append(beneficiaryId);
             param.Append("|");
             param.Append("jpg");
 
@@ -322,6 +339,13 @@ namespace DalviLin.RenbeBex
         }
         private void UploadIPhoto()
         {
+            long beneficiaryId;
+            if (!Int64.TryParse(txtBID.Text, out beneficiaryId))
+            {
+                lblInfo.Text = "Oops! Beneficiary not found!";
+                return;
+            }
+
             btnUploadIPhoto.Visible = false;
             lblInfo.Text = "Uploading...";
             ServicePDA svc = new ServicePDA();
@@ -329,8 +353,14 @@ namespace DalviLin.RenbeBex
             string retMsg = string.Empty;
 
             byte[] resources = FileToByteArray(__fileName);
+            if (resources == null)
+            {
+                svc.Dispose();
+                btnTakeIPhoto.Visible = true;
+                return;
+            }
 
-            param.Append(Convert.ToInt64(txtBID.Text));
+            param.Append(beneficiaryId);
             param.Append("|");
             param.Append(cbStages.SelectedIndex + 1); 
             param.Append("|");
@@ -403,9 +433,20 @@ namespace DalviLin.RenbeBex
 
             DataTable dtbl = new DataTable();
             ServicePDA svc = new ServicePDA();
-            dtbl = svc.BasicInformationByBID(Convert.ToInt64(txtBID.Text));
+            long beneficiaryId;
+            if (Int64.TryParse(txtBID.Text, out beneficiaryId))
+            {
+                dtbl = svc.BasicInformationByBID(beneficiaryId);
+            }
             
-            lblBName.Text = dtbl.Rows[0][2].ToString() + ' ' + dtbl.Rows[0][3].ToString();
+            if (dtbl.Rows.Count != 0)
+            {
+                lblBName.Text = dtbl.Rows[0][2].ToString() + ' ' + dtbl.Rows[0][3].ToString();
+            }
+            else
+            {
+                lblBName.Text = "Oops! Beneficiary not found!";
+            }
             dtbl.Dispose();
             svc.Dispose();
             lblInfo.Text = string.Empty;
@@ -414,12 +455,19 @@ namespace DalviLin.RenbeBex
 
         private void btnSave_Click(object sender, EventArgs e)
         {
+            long beneficiaryId;
+            if (!Int64.TryParse(txtBID.Text, out beneficiaryId))
+            {
+                lblInfo.Text = "Oops! Beneficiary not found!";
+                return;
+            }
+
             lblInfo.Text = "Uploading...";
 
             ServicePDA svc = new ServicePDA();
             StringBuilder param = new StringBuilder();
             string retMsg = string.Empty;
-            param.Append(Convert.ToInt64(txtBID.Text));
+            param.Append(beneficiaryId);
             param.Append("|");
             param.Append(lblLatitude.Text);
             param.Append("|");
@@ -492,6 +540,14 @@ namespace DalviLin.RenbeBex
                 }
 
                 strId = strId + ";" + strTemp;
+            }
+
+            if (strId.Length == 0)
+            {
+                lblInfo.Text = "There is nothing to synchronise.";
+                dtbl.Dispose();
+                svc.Dispose();
+                return;
             }
 
             string param = strId.Remove(0, 1);
