@@ -233,8 +233,7 @@ namespace DalviLin.Database
                 // Size limits how long a value the parameter can carry back.
                 SqlCeParameter oParameter = new SqlCeParameter(Name, Type,Size);
                 oParameter.Direction = ParameterDirection.Output;
-                string a = "";
-                oParameter.Value = a;
+                oParameter.Value = "";
                 ssCommand.Parameters.Add(oParameter);
             }            
             catch (SqlCeException oException)
@@ -349,7 +348,7 @@ namespace DalviLin.Database
                 // because InitializeCommand already skips an existing command.
                 this.InitializeCommand();
                 this.InitializeDataAdapter();
-                ssDataAdapter.Fill((DataTable)oDataTable);
+                ssDataAdapter.Fill(oDataTable);
             }
             catch (SqlCeException oException)
             {
