@@ -242,8 +242,8 @@ namespace DalviLin.RenbeBex
             System.Text.StringBuilder strBuilder = new System.Text.StringBuilder();
             string result = string.Empty;
 
-            byte[] b = FileToByteArray(__fileName);
-            if (b == null)
+            byte[] photo = FileToByteArray(__fileName);
+            if (photo == null)
             {
                 PortalService.Dispose();
                 btnTakeBPhoto.Visible = true;
@@ -254,7 +254,7 @@ namespace DalviLin.RenbeBex
             strBuilder.Append("|");
             strBuilder.Append("jpg");
 
-            result = PortalService.UploadBeneficiaryPhoto(b, strBuilder.ToString());
+            result = PortalService.UploadBeneficiaryPhoto(photo, strBuilder.ToString());
             lblInfo.Text = result;
 
             PortalService.Dispose();
@@ -279,8 +279,8 @@ namespace DalviLin.RenbeBex
             System.Text.StringBuilder strBuilder = new System.Text.StringBuilder();
             string result=string.Empty;          
 
-            byte[] b = FileToByteArray(__inspectionFileName);
-            if (b == null)
+            byte[] photo = FileToByteArray(__inspectionFileName);
+            if (photo == null)
             {
                 PortalService.Dispose();
                 btnTakeIPhoto.Visible = true;
@@ -323,7 +323,7 @@ namespace DalviLin.RenbeBex
             strBuilder.Append("|");
             strBuilder.Append("jpg");
 
-            result = PortalService.UploadInspectionPhotos(b, strBuilder.ToString());
+            result = PortalService.UploadInspectionPhotos(photo, strBuilder.ToString());
             lblInfo.Text = result;
 
             PortalService.Dispose();
@@ -602,10 +602,9 @@ namespace DalviLin.RenbeBex
             string resultBenficaryIds = string.Empty;
             string resultUpdate = string.Empty;
 
-            DataTable dtBenificaryIdsNotSynced = new DataTable();
             ServicePDA PortalService = new ServicePDA();
 
-            dtBenificaryIdsNotSynced = PortalService.PullBenificiariesNotSynced("5550100100");
+            DataTable dtBenificaryIdsNotSynced = PortalService.PullBenificiariesNotSynced("5550100100");
 
             for (int i = 0; dtBenificaryIdsNotSynced.Rows.Count - 1 >= i;i++ )
             {

@@ -320,8 +320,8 @@ namespace DalviLin.RenbeBex
             StringBuilder param = new StringBuilder();
             string retMsg = string.Empty;
 
-            byte[] resources = FileToByteArray(__fileName);
-            if (resources == null)
+            byte[] photo = FileToByteArray(__fileName);
+            if (photo == null)
             {
                 svc.Dispose();
                 btnTakeBPhoto.Visible = true;
@@ -332,7 +332,7 @@ namespace DalviLin.RenbeBex
             param.Append("|");
             param.Append("jpg");
 
-            retMsg = svc.UploadBeneficiaryPhoto(resources, param.ToString());
+            retMsg = svc.UploadBeneficiaryPhoto(photo, param.ToString());
             lblInfo.Text = retMsg;
             svc.Dispose();
             btnTakeBPhoto.Visible = true;
@@ -352,8 +352,8 @@ namespace DalviLin.RenbeBex
             StringBuilder param = new StringBuilder();
             string retMsg = string.Empty;
 
-            byte[] resources = FileToByteArray(__fileName);
-            if (resources == null)
+            byte[] photo = FileToByteArray(__fileName);
+            if (photo == null)
             {
                 svc.Dispose();
                 btnTakeIPhoto.Visible = true;
@@ -372,7 +372,7 @@ namespace DalviLin.RenbeBex
             param.Append("|");
             param.Append("jpg");
 
-            retMsg = svc.UploadInspectionPhotos(resources, param.ToString());
+            retMsg = svc.UploadInspectionPhotos(photo, param.ToString());
             lblInfo.Text = retMsg;
             svc.Dispose();
             btnTakeIPhoto.Visible = true;
