@@ -567,8 +567,8 @@ namespace DalviLin.RenbeBex {
 			this.Menu = this.mainMenu1;
 			this.Name = "frmMainOFL";
 			this.Text = "MMGAM";
-			this.Load += new System.EventHandler(this.frmMain_Load);
-			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmMain_KeyDown);
+			this.Load += new System.EventHandler(this.frmMainOFL_Load);
+			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmMainOFL_KeyDown);
 			this.pnlMain.ResumeLayout(false);
 			this.pnlMenu.ResumeLayout(false);
 			this.pnlSync.ResumeLayout(false);

@@ -25,7 +25,7 @@ namespace DalviLin.RenbeBex
         private string satelliteTime = string.Empty;
         private EventHandler updateDataHandler;
 
-        private void frmMain_Load(object sender, EventArgs e)
+        private void frmMainOFL_Load(object sender, EventArgs e)
         {
 
             cbStages.SelectedIndex = 0;
@@ -246,14 +246,14 @@ namespace DalviLin.RenbeBex
         private void btnTakeBPhoto_Click(object sender, EventArgs e)
         {
             DateTime dt = DateTime.Now;
-            string Id = dt.Day.ToString("##")+dt.Month.ToString("##")+dt.Year.ToString()+ dt.Hour.ToString()+dt.Minute.ToString()+dt.Second.ToString()+dt.Millisecond.ToString();
+            string now = dt.Day.ToString("##")+dt.Month.ToString("##")+dt.Year.ToString()+ dt.Hour.ToString()+dt.Minute.ToString()+dt.Second.ToString()+dt.Millisecond.ToString();
 
             CameraCaptureDialog cameraCaptureDialog1 = new CameraCaptureDialog();
             try
             {
                 cameraCaptureDialog1.Owner = null;
                 cameraCaptureDialog1.InitialDirectory = @"\Fieldware\Pictures";
-                cameraCaptureDialog1.DefaultFileName = "BPhoto"+"_"+txtBID.Text +"_"+Id+" .jpg";
+                cameraCaptureDialog1.DefaultFileName = "BPhoto"+"_"+txtBID.Text +"_"+now+" .jpg";
                 cameraCaptureDialog1.Title = "LORVAVIO Beneificiary Photo Capture";
                 cameraCaptureDialog1.Mode = CameraCaptureMode.Still;
                 cameraCaptureDialog1.StillQuality = CameraCaptureStillQuality.Low;
@@ -283,23 +283,23 @@ namespace DalviLin.RenbeBex
         private void btnTakeIPhoto_Click(object sender, EventArgs e)
         {
             DateTime dt = DateTime.Now;
-            string Id = dt.Day.ToString("##") + dt.Month.ToString("##") + dt.Year.ToString() + dt.Hour.ToString() + dt.Minute.ToString() + dt.Second.ToString() + dt.Millisecond.ToString();
-            DALBase obj = new DALBase(@"Data Source=\Fieldware\rhm.sdf");
+            string now = dt.Day.ToString("##") + dt.Month.ToString("##") + dt.Year.ToString() + dt.Hour.ToString() + dt.Minute.ToString() + dt.Second.ToString() + dt.Millisecond.ToString();
+            DALBase dalbase = new DALBase(@"Data Source=\Fieldware\rhm.sdf");
             try
             {
-                obj.ssSQL = "insert into beneficiary_photos(beneficiary_id,Photo_file_name)" +
+                dalbase.ssSQL = "insert into beneficiary_photos(beneficiary_id,Photo_file_name)" +
                                "values(@beneficiary_id,@Photo_file_name)";
-                obj.InitializeCommand();
-                obj.AddParameter("@beneficiary_id", SqlDbType.VarChar, txtBID.Text);
-                obj.AddParameter("@Photo_file_name", SqlDbType.VarChar, "IPhoto"+ "_" + txtBID.Text + "_" + Id + " .jpg");
-                obj.ExecuteStoredProcedure();
-                obj.CloseConnection();
+                dalbase.InitializeCommand();
+                dalbase.AddParameter("@beneficiary_id", SqlDbType.VarChar, txtBID.Text);
+                dalbase.AddParameter("@Photo_file_name", SqlDbType.VarChar, "IPhoto"+ "_" + txtBID.Text + "_" + now + " .jpg");
+                dalbase.ExecuteStoredProcedure();
+                dalbase.CloseConnection();
             }
             finally
             {
-                if (obj != null)
+                if (dalbase != null)
                 {
-                    obj.Dispose();
+                    dalbase.Dispose();
                 }
             }
         
@@ -507,42 +507,42 @@ namespace DalviLin.RenbeBex
 
         private void btnBMSync_Click(object sender, EventArgs e)
         {
-            string strId = string.Empty;
+            string strBeneficiaryIds = string.Empty;
             int intCount;
-            string strTemp = string.Empty;
+            string strBeneficiaryId = string.Empty;
             ServicePDA svc = new ServicePDA();
             DataTable dtbl = svc.PullBenificiariesAll("5550100000");
             for (intCount = 0; intCount < dtbl.Rows.Count; intCount++)
             {
-                strTemp = dtbl.Rows[intCount]["beneficiary_id"].ToString();
-                DALBase obj = new DALBase(@"Data Source=\Fieldware\rhm.sdf");
+                strBeneficiaryId = dtbl.Rows[intCount]["beneficiary_id"].ToString();
+                DALBase dalbase = new DALBase(@"Data Source=\Fieldware\rhm.sdf");
                 try
                 {
-                    obj.ssSQL = "insert into pdb_beneficiaries(beneficiary_id,beneficiary_name,Father_name,address,district_name,block_name,panchayat_name)" +
+                    dalbase.ssSQL = "insert into pdb_beneficiaries(beneficiary_id,beneficiary_name,Father_name,address,district_name,block_name,panchayat_name)" +
                                    "values(@beneficiary_id,@beneficiary_name,@Father_name,@address,@district_name,@block_name,@panchayat_name)";
-                    obj.InitializeCommand();
-                    obj.AddParameter("@beneficiary_id", SqlDbType.Int, strTemp);
-                    obj.AddParameter("@beneficiary_name", SqlDbType.VarChar, dtbl.Rows[intCount]["beneficiary_name"].ToString());
-                    obj.AddParameter("@Father_name", SqlDbType.VarChar, dtbl.Rows[intCount]["Father_name"].ToString());
-                    obj.AddParameter("@address", SqlDbType.VarChar, dtbl.Rows[intCount]["address"].ToString());
-                    obj.AddParameter("@district_name", SqlDbType.VarChar, dtbl.Rows[intCount]["district_name"].ToString());
-                    obj.AddParameter("@block_name", SqlDbType.VarChar, dtbl.Rows[intCount]["block_name"].ToString());
-                    obj.AddParameter("@panchayat_name", SqlDbType.VarChar, dtbl.Rows[intCount]["panchayat_name"].ToString());
-                    obj.ExecuteStoredProcedure();
-	                obj.CloseConnection();
+                    dalbase.InitializeCommand();
+                    dalbase.AddParameter("@beneficiary_id", SqlDbType.Int, strBeneficiaryId);
+                    dalbase.AddParameter("@beneficiary_name", SqlDbType.VarChar, dtbl.Rows[intCount]["beneficiary_name"].ToString());
+                    dalbase.AddParameter("@Father_name", SqlDbType.VarChar, dtbl.Rows[intCount]["Father_name"].ToString());
+                    dalbase.AddParameter("@address", SqlDbType.VarChar, dtbl.Rows[intCount]["address"].ToString());
+                    dalbase.AddParameter("@district_name", SqlDbType.VarChar, dtbl.Rows[intCount]["district_name"].ToString());
+                    dalbase.AddParameter("@block_name", SqlDbType.VarChar, dtbl.Rows[intCount]["block_name"].ToString());
+                    dalbase.AddParameter("@panchayat_name", SqlDbType.VarChar, dtbl.Rows[intCount]["panchayat_name"].ToString());
+                    dalbase.ExecuteStoredProcedure();
+	                dalbase.CloseConnection();
                 }
                 finally
                 {
-                    if (obj != null)
+                    if (dalbase != null)
                     {
-                        obj.Dispose();
+                        dalbase.Dispose();
                     }
                 }
 
-                strId = strId + ";" + strTemp;
+                strBeneficiaryIds = strBeneficiaryIds + ";" + strBeneficiaryId;
             }
 
-            if (strId.Length == 0)
+            if (strBeneficiaryIds.Length == 0)
             {
                 lblInfo.Text = "There is nothing to synchronise.";
                 dtbl.Dispose();
@@ -550,7 +550,7 @@ namespace DalviLin.RenbeBex
                 return;
             }
 
-            string param = strId.Remove(0, 1);
+            string param = strBeneficiaryIds.Remove(0, 1);
             string result = svc.PullBenificiariesUpdateSynced(param);
             if (result.StartsWith("SUCCESS"))
             {
@@ -566,7 +566,7 @@ namespace DalviLin.RenbeBex
 
         }
 
-        private void frmMain_KeyDown(object sender, KeyEventArgs e)
+        private void frmMainOFL_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Up)
             {
