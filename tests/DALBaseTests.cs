@@ -5,7 +5,7 @@ using Xunit;
 
 namespace RenbeBex.Tests
 {
-    /// <summary>Jobs 17 to 21: DALBase on a device database laid from rhm.sql.</summary>
+    /// <summary>DALBase on a device database laid from rhm.sql.</summary>
     public class DALBaseTests
     {
         private const string Storage = "Data Source=\\Storage Card\\rhm.sdf";

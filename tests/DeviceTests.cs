@@ -8,7 +8,7 @@ using Xunit;
 
 namespace RenbeBex.Tests
 {
-    /// <summary>Jobs 4, 6, 7, 12 and 14 with the device stand-ins, and the uploads that follow.</summary>
+    /// <summary>GPS and photos with the device stand-ins, and the uploads that follow.</summary>
     public class DeviceTests
     {
         public static readonly string Picture = Path.Combine(Device.Repo, "stubs/sample/photo.jpg");

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace RenbeBex.Tests
 {
-    /// <summary>Jobs 1, 2, 9 and 10: each window opens on its About panel and its menu navigates.</summary>
+    /// <summary>Each window opens on its About panel and its menu navigates.</summary>
     public class FormTests
     {
         private static void AssertShows(Form form, string panel, bool withBeneficiaryBar)

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace RenbeBex.Tests
 {
-    /// <summary>Jobs 3, 5, 8, 11, 13, 15, 16 and 22 with the portal stand-in running.</summary>
+    /// <summary>Lookup, location, sync and the SOAP calls with the portal stand-in running.</summary>
     public class PortalTests
     {
         [Theory]
