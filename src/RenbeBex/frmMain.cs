@@ -237,18 +237,17 @@ namespace DalviLin.RenbeBex
             btnUploadBPhoto.Visible = false;
             lblInfo.Text = "Uploading...";            
 
+            byte[] photo = FileToByteArray(__fileName);
+            if (photo == null)
+            {
+                btnTakeBPhoto.Visible = true;
+                return;
+            }
+
             ServicePDA PortalService = new ServicePDA();
 
             System.Text.StringBuilder strBuilder = new System.Text.StringBuilder();
             string result = string.Empty;
-
-            byte[] photo = FileToByteArray(__fileName);
-            if (photo == null)
-            {
-                PortalService.Dispose();
-                btnTakeBPhoto.Visible = true;
-                return;
-            }
 
             strBuilder.Append(beneficiaryId);
             strBuilder.Append("|");
@@ -274,18 +273,17 @@ namespace DalviLin.RenbeBex
             btnUploadIPhoto.Visible = false;
             lblInfo.Text = "Uploading...";
 
+            byte[] photo = FileToByteArray(__inspectionFileName);
+            if (photo == null)
+            {
+                btnTakeIPhoto.Visible = true;
+                return;
+            }
+
             ServicePDA PortalService = new ServicePDA();
 
             System.Text.StringBuilder strBuilder = new System.Text.StringBuilder();
             string result=string.Empty;          
-
-            byte[] photo = FileToByteArray(__inspectionFileName);
-            if (photo == null)
-            {
-                PortalService.Dispose();
-                btnTakeIPhoto.Visible = true;
-                return;
-            }
 
             strBuilder.Append(beneficiaryId);
             strBuilder.Append("|");

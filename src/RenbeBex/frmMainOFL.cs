@@ -316,17 +316,16 @@ namespace DalviLin.RenbeBex
 
             btnUploadBPhoto.Visible = false;
             lblInfo.Text = "Uploading...";
-            ServicePDA svc = new ServicePDA();
-            StringBuilder param = new StringBuilder();
-            string retMsg = string.Empty;
-
             byte[] photo = FileToByteArray(__fileName);
             if (photo == null)
             {
-                svc.Dispose();
                 btnTakeBPhoto.Visible = true;
                 return;
             }
+
+            ServicePDA svc = new ServicePDA();
+            StringBuilder param = new StringBuilder();
+            string retMsg = string.Empty;
 
             param.Append(beneficiaryId);
             param.Append("|");
@@ -348,17 +347,16 @@ namespace DalviLin.RenbeBex
 
             btnUploadIPhoto.Visible = false;
             lblInfo.Text = "Uploading...";
-            ServicePDA svc = new ServicePDA();
-            StringBuilder param = new StringBuilder();
-            string retMsg = string.Empty;
-
             byte[] photo = FileToByteArray(__fileName);
             if (photo == null)
             {
-                svc.Dispose();
                 btnTakeIPhoto.Visible = true;
                 return;
             }
+
+            ServicePDA svc = new ServicePDA();
+            StringBuilder param = new StringBuilder();
+            string retMsg = string.Empty;
 
             param.Append(beneficiaryId);
             param.Append("|");
