@@ -504,15 +504,14 @@ namespace DalviLin.RenbeBex
                 lblBName.Text = dtBeneficiaryModified.Rows[0][2].ToString() + " " + dtBeneficiaryModified.Rows[0][3].ToString();
 
                 dtBeneficiaryModified.Dispose();
-                PortalService.Dispose();
 
                 lblInfo.Text = string.Empty;
             }
             else
             {
                 lblBName.Text = "Oops! Beneficiary not found!";
-                PortalService.Dispose();
             }
+            PortalService.Dispose();
         }
 
         private void btnSave_Click(object sender, EventArgs e)
